@@ -1,0 +1,64 @@
+using UnityEngine;
+using System.Collections;
+
+[System.Serializable]
+public class GuiTextUp_Down : MonoBehaviour
+{
+  public AdjustGUI adjustGui;
+
+  /// <summary>
+  /// With flag true, the TextsA entry at indexpos slides from 280 down to condition in steps of 10,
+  /// then hides after 1 s. Otherwise str slides down, holds for 1 s, rises to 320, and hides. All
+  /// offsets are scaled by AdjustGUI.hmult.
+  /// </summary>
+  public virtual IEnumerator Down(
+    int indexpos,
+    int condition,
+    string str,
+    bool flag)
+  {
+    if (flag)
+    {
+      Vector2 pixelOffset1 = this.guiText.pixelOffset;
+      pixelOffset1.y = 280 * AdjustGUI.hmult;
+      this.guiText.pixelOffset = pixelOffset1;
+      this.guiText.text = ConstantScript.TextsA[indexpos];
+      ((Behaviour) this.guiText).enabled = true;
+      // If condition is above 280, the loop never runs and the text shows at 280 only.
+      for (int a = 280; a >= condition; a -= 10)
+      {
+        // Each step waits at least one frame, so the speed depends on frame rate.
+        yield return (object) new WaitForSeconds(1E-05f);
+        Vector2 pixelOffset2 = this.guiText.pixelOffset;
+        pixelOffset2.y = a * AdjustGUI.hmult;
+        this.guiText.pixelOffset = pixelOffset2;
+      }
+      yield return (object) new WaitForSeconds((float) 1);
+      ((Behaviour) this.guiText).enabled = false;
+    }
+    else
+    {
+      this.guiText.text = str;
+      ((Behaviour) this.guiText).enabled = true;
+      for (int b = 280; b >= condition; b -= 10)
+      {
+        yield return (object) new WaitForSeconds(1E-05f);
+        Vector2 pixelOffset1 = this.guiText.pixelOffset;
+        pixelOffset1.y = b * AdjustGUI.hmult;
+        this.guiText.pixelOffset = pixelOffset1;
+      }
+      yield return (object) new WaitForSeconds((float) 1);
+      for (int b = condition; b <= 320; b += 10)
+      {
+        yield return (object) new WaitForSeconds(1E-05f);
+        Vector2 pixelOffset1 = this.guiText.pixelOffset;
+        pixelOffset1.y = b * AdjustGUI.hmult;
+        this.guiText.pixelOffset = pixelOffset1;
+      }
+      yield return (object) new WaitForSeconds(0.5f);
+      ((Behaviour) this.guiText).enabled = false;
+    }
+  }
+
+  public virtual void  Main() {}
+}

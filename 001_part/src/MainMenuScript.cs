@@ -1,0 +1,28 @@
+using UnityEngine;
+using System.Collections;
+
+[System.Serializable]
+public class MainMenuScript : MonoBehaviour
+{
+  public Texture2D[] MainMenuButtonTexture;
+  public string FirstSceneName = "FirstScene";
+  public GUITexture LoadingTexture;
+
+  public virtual void OnMouseDown()
+  {
+    this.guiTexture.texture = (Texture) this.MainMenuButtonTexture[0];
+    AudioControllingScript.audioControlling.ControllingAudio(2);
+  }
+
+  public virtual IEnumerator OnMouseUp()
+  {
+    this.guiTexture.texture = (Texture) this.MainMenuButtonTexture[1];
+    // The scene is loaded by name, so FirstSceneName must match a scene in the build settings.
+    Application.LoadLevel(this.FirstSceneName);
+    ((Behaviour) this.LoadingTexture).enabled = true;
+    yield return (object) new WaitForSeconds((float) 3);
+    ((Behaviour) this.LoadingTexture).enabled = false;
+  }
+
+  public virtual void  Main() {}
+}
