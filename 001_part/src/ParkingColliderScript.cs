@@ -3,7 +3,6 @@ using System.Collections;
 using Boo.Lang;
 using Boo.Lang.Runtime;
 using UnityEngine;
-using UnityScript.Lang;
 
 [Serializable]
 public class ParkingColliderScript : MonoBehaviour
@@ -165,9 +164,9 @@ public class ParkingColliderScript : MonoBehaviour
 
 	public bool barflag;
 
-	public RotateAroundObject rotateAroundChashScript;
+	public RotateAroundAnObject rotateAroundChashScript;
 
-	public RotateCameraScript rotateCameraChashScript;
+	public Rotate_Camer rotateCameraChashScript;
 
 	public CameraScript cubeCameraScript;
 
