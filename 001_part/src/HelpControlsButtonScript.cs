@@ -54,9 +54,7 @@ public class HelpControlsButtonScript : MonoBehaviour
   {
     if (HelpControlsButtonScript.touchControlFlag)
     {
-      // Here tilt help is shown while the mode becomes 2. Start pairs mode 2 with touch help, so
-      // this mapping is the reverse of Start's.
-      PlayerCar_Script.MobileControls = 2;
+      PlayerCar_Script.MobileControls = 1;
       this.guiTexture.texture = (Texture) this.tiltglow;
       this.HelpTitle_GUIText.text = ConstantStrings.HelpText_5;
       this.Help4_GUITexture.texture = (Texture) this.TiltTexture;
@@ -70,7 +68,7 @@ public class HelpControlsButtonScript : MonoBehaviour
     }
     else
     {
-      PlayerCar_Script.MobileControls = 1;
+      PlayerCar_Script.MobileControls = 2;
       this.guiTexture.texture = (Texture) this.touchglow;
       this.HelpTitle_GUIText.text = ConstantStrings.HelpText_4;
       this.Help4_GUITexture.texture = (Texture) this.ArrowTexture;

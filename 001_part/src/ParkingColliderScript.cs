@@ -198,6 +198,9 @@ public class ParkingColliderScript : MonoBehaviour
 		InterfaceBw_JsAndCs.thisGameObject.Restart_Button = RestartButton;
 		InterfaceBw_JsAndCs.thisGameObject.Resume_Button = ResumeButton;
 		InterfaceBw_JsAndCs.thisGameObject.levelORcrashedOrTimeOverBG = levelORcrashedOrTimeOver_BG;
+		InterfaceBw_JsAndCs.thisGameObject.for_Pu_LC_TU_GO_ = for_Pu_LC_TU_GO;
+		InterfaceBw_JsAndCs.thisGameObject.Texture0 = gameOver_PauseLevel_Compelete_TimeUpTextures[0];
+		InterfaceBw_JsAndCs.thisGameObject.Texture1 = gameOver_PauseLevel_Compelete_TimeUpTextures[1];
 		AudioControllingScript.audioControlling.ControllingAudio(5);
 		BextTimeText.text = ConstantStrings.BestTime;
 		CurrentTimeText.text = ConstantStrings.TimeTaken;
@@ -365,8 +368,8 @@ public class ParkingColliderScript : MonoBehaviour
 				StartCoroutine_Auto(gameoverORcrashed_And_levelComplete_And_TimeOver(false, true, false));
 			}
 		}
-		// This flag is set elsewhere; it is cleared here first so the pause handling runs once per
-		// request.
+		// PlayerCar_Script sets this flag on a crash; it is cleared here first so the crash handling
+		// runs once per crash.
 		if (InterfaceBw_JsAndCs.thisGameObject.guiTextDownFlag)
 		{
 			InterfaceBw_JsAndCs.thisGameObject.guiTextDownFlag = false;

@@ -60,10 +60,13 @@ public class PlayerCar_Script : MonoBehaviour{
 	public IEnumerator OnTriggerEnter(Collider hit) {
 		if(hit.gameObject.tag=="ArrowDisablingParK_Collider"){
 			parkingBarGameObject.SetActive(true);
+			parkingColliderScript.barflag=true;
 			arrowGameObject.SetActive(false);
-		}else if(hit.gameObject.tag=="Collider"&&ColliderFlag){
+		}else if(hit.gameObject.tag=="Collider"&&ColliderFlag&&InterfaceBw_JsAndCs.thisGameObject.stopCollide_if_Carparked_or_timeUpflag){
 			// Cleared before the wait so a second "Collider" hit during that second is ignored.
 			ColliderFlag=false;
+			InterfaceBw_JsAndCs.thisGameObject.guiTextDownFlag=true;
+			InterfaceBw_JsAndCs.thisGameObject.stopdoingParkingifcollide=false;
 			if(to_stop_ColliderFlag){
 				AudioControllingScript.audioControlling.ControllingAudio(1);
 				MainCamera_audioSource.enabled=false;
@@ -71,7 +74,7 @@ public class PlayerCar_Script : MonoBehaviour{
 				AudioControllingScript.audioControlling.ControllingAudio(3);
 				to_stop_ColliderFlag=false;
 				// Brake torque 6000 on all four wheels stops the car after a crash; FixedUpdate
-				// can still overwrite it while stopDrivingFlag is set.
+				// can still overwrite it while stopCarFlag is set.
 				FrontLeftWheel.brakeTorque=6000;
 				FrontRightWheel.brakeTorque=6000;
 				BackLeftWheel.brakeTorque=6000;
@@ -115,7 +118,7 @@ public class PlayerCar_Script : MonoBehaviour{
 			FrontRightWheel.steerAngle = 40 * Constant_Init.SteerValue;
 			accelerationValue = Constant_Init.HorizontalKey;
 		}
-		if(parkingColliderScript.stopDrivingFlag){
+		if(InterfaceBw_JsAndCs.thisGameObject.stopCarFlag){
 			// Both drive and reverse require positive input; reverse negates it so the torque
 			// turns the wheels backwards.
 			if (derivingScript.driveFlag && accelerationValue>0) {
