@@ -362,9 +362,7 @@ namespace UnityEngine
 
 	public enum ScreenOrientation
 	{
-		Portrait,
-		LandscapeLeft,
-		LandscapeRight
+		LandscapeLeft
 	}
 
 	public static class Screen
