@@ -19,7 +19,12 @@ namespace Example
 			if (language != null)
 				PlayerPrefs.SetString("language", language);
 			Engine.Load(0);
-			Console.WriteLine("scene " + Application.loadedLevelName + " (" + Application.loadedLevel + ")");
+			Console.WriteLine(Scene());
+		}
+
+		private static string Scene()
+		{
+			return "scene " + Application.loadedLevelName + " (" + Application.loadedLevel + ")";
 		}
 
 		public static void Run(string line)
@@ -38,7 +43,7 @@ namespace Example
 				Console.WriteLine("error: " + line.Trim() + ": " + error.Message);
 			}
 			if (Engine.loads != loads)
-				Console.WriteLine("scene " + Application.loadedLevelName + " (" + Application.loadedLevel + ")");
+				Console.WriteLine(Scene());
 		}
 
 		public static void Wait(float seconds)
@@ -124,14 +129,17 @@ namespace Example
 		}
 
 		/// <summary>Only what the screen shows can be touched: an active object whose text or texture is on.</summary>
+		public static bool OnScreen(GameObject gameObject)
+		{
+			GUITexture texture = gameObject.GetComponent<GUITexture>();
+			GUIText text = gameObject.GetComponent<GUIText>();
+			return gameObject.activeSelf && (texture == null || texture.enabled) && (text == null || text.enabled);
+		}
+
 		private static GameObject Shown(string name)
 		{
 			GameObject found = Find(name);
-			if (found == null)
-				return null;
-			GUITexture texture = found.GetComponent<GUITexture>();
-			GUIText text = found.GetComponent<GUIText>();
-			if (found.activeSelf && (texture == null || texture.enabled) && (text == null || text.enabled))
+			if (found == null || OnScreen(found))
 				return found;
 			Console.WriteLine("error: " + name + " is not on the screen");
 			return null;
@@ -139,7 +147,7 @@ namespace Example
 
 		private static void Show()
 		{
-			Console.WriteLine("  scene " + Application.loadedLevelName + " (" + Application.loadedLevel + ")");
+			Console.WriteLine("  " + Scene());
 			foreach (GameObject gameObject in Engine.objects)
 			{
 				GUIText text = gameObject.GetComponent<GUIText>();
@@ -155,7 +163,8 @@ namespace Example
 
 		private static void ShowCar()
 		{
-			if (Find("Car") == null)
+			GameObject car = Find("Car");
+			if (car == null)
 				return;
 			foreach (string name in new[] { "FrontLeftWheel", "FrontRightWheel", "BackLeftWheel", "BackRightWheel" })
 			{
@@ -164,7 +173,7 @@ namespace Example
 			}
 			Transform camera = Find("Camera").transform;
 			Console.WriteLine(string.Format(CultureInfo.InvariantCulture, "  gear {0}, camera at {1} heading {2:F1}",
-				Find("Car").GetComponent<PlayerCar_Script>().CurrentGear, camera.position, camera.eulerAngles.y));
+				car.GetComponent<PlayerCar_Script>().CurrentGear, camera.position, camera.eulerAngles.y));
 		}
 	}
 }

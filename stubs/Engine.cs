@@ -87,7 +87,7 @@ namespace UnityEngine
 			Broadcast("Update");
 			foreach (Routine routine in routines.ToArray())
 			{
-				if (routine.owner.gameObject.destroyed || !routine.owner.gameObject.activeSelf)
+				if (!routine.owner.gameObject.activeSelf)
 					routines.Remove(routine);
 				else if (routine.frame < frame && scaledTime + 1e-9 >= routine.resumeAt)
 				{
@@ -162,7 +162,7 @@ namespace UnityEngine
 				foreach (Component component in gameObject.components.ToArray())
 				{
 					MonoBehaviour behaviour = component as MonoBehaviour;
-					if (behaviour != null && behaviour.started && behaviour.enabled && gameObject.activeSelf && !gameObject.destroyed)
+					if (behaviour != null && behaviour.started && behaviour.enabled && gameObject.activeSelf)
 						Send(behaviour, message, new object[0]);
 				}
 		}

@@ -58,10 +58,7 @@ static class Play
 
 	public static bool Shown(string name)
 	{
-		GameObject found = Engine.objects.Find(gameObject => gameObject.name == name);
-		GUITexture texture = found.GetComponent<GUITexture>();
-		GUIText text = found.GetComponent<GUIText>();
-		return found.activeSelf && (texture != null ? texture.enabled : text.enabled);
+		return Host.OnScreen(Engine.objects.Find(gameObject => gameObject.name == name));
 	}
 
 	public static string Texture(string name)
