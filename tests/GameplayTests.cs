@@ -91,6 +91,8 @@ public class GameplayTests
 		Assert.Equal(3, PlayerPrefs.GetInt("A-1-L-1", -1));
 		Assert.Equal(0, PlayerPrefs.GetInt("A-1-L-2", -1));
 		Assert.Equal(Play.Get<GUIText>("Time").text, Play.Get<GUIText>("BestTime").text);
+		// The car is held once, by OnTriggerEnter here, with no interstitial of its own; the result screen asks for two.
+		Assert.Equal(2, printed.Split("ad: interstitial asked for").Length - 1);
 		Play.Run("tap NextLevel");
 		Assert.Equal(3, Application.loadedLevel);
 	}
@@ -120,6 +122,45 @@ public class GameplayTests
 		Play.Run("tap Restart", "wait 10", Play.Park, Play.Bay, "wait 15");
 		Assert.Equal(1, PlayerPrefs.GetInt("A-1-L-2-BestSeconds", -1));
 		Assert.StartsWith("0 : 1 : ", Play.Get<GUIText>("BestTime").text);
+	}
+
+	/// <summary>A fresh start where area 1's level 2 is open and has a clock of some minutes and 1 second, whose minutes restart the seconds at 59.</summary>
+	private static void MinuteClockLevel(int minutes)
+	{
+		Play.Start();
+		PlayerPrefs.SetInt("A-1-L-2", 0);
+		Engine.buildScene = index =>
+		{
+			Example.Scenes.Build(index);
+			GameObject car = Engine.objects.Find(gameObject => gameObject.name == "Car");
+			if (car != null)
+			{
+				ParkingColliderScript clock = car.GetComponent<ParkingColliderScript>();
+				clock.min = minutes;
+				clock.sec = 1;
+				clock.level_wise_minute_Flag = true;
+			}
+		};
+	}
+
+	[Fact]
+	public void MinuteClockCountsTheTimeUsedAcrossAMinuteAndKeepsTheWholeRecord()
+	{
+		// Parked at 1 : 59 : 48 of 2 : 1 : 100, after the minute rolled over: 1 second 52 steps used.
+		MinuteClockLevel(2);
+		Play.Run("tap Area1", "tap Level2", "wait 1", Play.Park, Play.Bay, "wait 15");
+		Assert.Equal("0 : 1 : 52", Play.Get<GUIText>("Time").text);
+		Assert.Equal("0 : 1 : 52", Play.Get<GUIText>("BestTime").text);
+		Assert.Equal(3, PlayerPrefs.GetInt("A-1-L-2", -1));
+		// A run over a minute does not beat a record of 30 seconds, even with fewer seconds and steps.
+		MinuteClockLevel(3);
+		PlayerPrefs.SetInt("A-1-L-2-BestMinutes", 0);
+		PlayerPrefs.SetInt("A-1-L-2-BestSeconds", 30);
+		PlayerPrefs.SetInt("A-1-L-2-BestSteps", 50);
+		Play.Run("tap Area1", "tap Level2", "wait 120", Play.Park, Play.Bay, "wait 15");
+		Assert.StartsWith("1 : 2 : ", Play.Get<GUIText>("Time").text);
+		Assert.Equal("0 : 30 : 50", Play.Get<GUIText>("BestTime").text);
+		Assert.Equal(50, PlayerPrefs.GetInt("A-1-L-2-BestSteps", -1));
 	}
 
 	[Fact]

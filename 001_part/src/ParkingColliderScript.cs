@@ -266,7 +266,7 @@ public class ParkingColliderScript : MonoBehaviour
 	/// <summary>
 	/// Unity starts this coroutine on every physics step while the car is inside, so many copies
 	/// can be waiting at once; the one-shot flags below keep the bar from being resized by each
-	/// copy.
+	/// copy, and InsideParking_PlaceFlag, read again after the wait, lets only one copy park.
 	/// </summary>
 	public virtual IEnumerator OnTriggerStay(Collider hit)
 	{
@@ -298,7 +298,7 @@ public class ParkingColliderScript : MonoBehaviour
 					growInset.x = ParkingBarGuiTexture.pixelInset.x - 1.5f * AdjustGUI.wmult;
 					ParkingBarGuiTexture.pixelInset = growInset;
 				}
-				if (InterfaceBw_JsAndCs.thisGameObject.stopdoingParkingifcollide && levelCompleteFlag && parkingbar_Script.count == 4)
+				if (!InsideParking_PlaceFlag && InterfaceBw_JsAndCs.thisGameObject.stopdoingParkingifcollide && levelCompleteFlag && parkingbar_Script.count == 4)
 				{
 					JCBridge.LaunchAdInterstitial();
 					FrontLeftWheel.brakeTorque = 20000f;
@@ -445,11 +445,22 @@ public class ParkingColliderScript : MonoBehaviour
 			barGameObject.SetActive(false);
 			levelCompleteFlag1 = true;
 			StartCoroutine_Auto(GuiTextUp_DownScript.Down(1, 180, "none", true));
-			// Each field is subtracted on its own with no borrow between fields, and these raw
-			// numbers feed both the star rating and BestTime.
+			// These numbers feed both the star rating and BestTime. A field below zero borrows from
+			// the one above it, as time() counts: a second has 100 steps, and a minute restarts the
+			// seconds at reintiliazetheValueofSec.
 			usedMinutes = givenMinute - min;
 			usedSeconds = givenSeconds - sec;
 			usedMonoSeconds = givenMonoSeconds - monosec;
+			if (usedMonoSeconds < 0)
+			{
+				usedMonoSeconds += 100;
+				usedSeconds--;
+			}
+			if (usedSeconds < 0)
+			{
+				usedSeconds += reintiliazetheValueofSec;
+				usedMinutes--;
+			}
 			// BestTime must run before the best-time text below, which shows the fields it sets.
 			BestTime();
 			particle_efect1.enableEmission = true;
@@ -475,9 +486,9 @@ public class ParkingColliderScript : MonoBehaviour
 			Star2.enabled = false;
 			Star3.enabled = false;
 			InterfaceBw_JsAndCs.thisGameObject.size_of_textureAnd_Enabled(ButtonFlag, true, true, false, false, 0, 15, 180, 340, 280, 340, 240, 0);
-			// A rating needs both the minutes and the seconds used to be within that tier's
-			// limits; the tiers are checked from three stars down.
-			if (usedMinutes <= threeStar_min_value && usedSeconds <= threeStar_sec_value)
+			// A rating needs the time used, minutes first, to be within that tier's limit; the tiers
+			// are checked from three stars down.
+			if (usedMinutes < threeStar_min_value || usedMinutes == threeStar_min_value && usedSeconds <= threeStar_sec_value)
 			{
 				number = 3;
 				Rect star1Inset = Star1.pixelInset;
@@ -495,7 +506,7 @@ public class ParkingColliderScript : MonoBehaviour
 				star3Inset.y = 200f * AdjustGUI.hmult;
 				Star3.pixelInset = star3Inset;
 			}
-			else if (usedMinutes <= twoStar_min_value && usedSeconds <= twoStar_sec_value)
+			else if (usedMinutes < twoStar_min_value || usedMinutes == twoStar_min_value && usedSeconds <= twoStar_sec_value)
 			{
 				number = 2;
 				Rect star1Inset = Star1.pixelInset;
@@ -507,7 +518,7 @@ public class ParkingColliderScript : MonoBehaviour
 				star2Inset.y = 200f * AdjustGUI.hmult;
 				Star2.pixelInset = star2Inset;
 			}
-			else if (usedMinutes <= oneStar_min_value && usedSeconds <= oneStar_sec_value)
+			else if (usedMinutes < oneStar_min_value || usedMinutes == oneStar_min_value && usedSeconds <= oneStar_sec_value)
 			{
 				number = 1;
 				Rect star1Inset = Star1.pixelInset;
@@ -663,10 +674,11 @@ public class ParkingColliderScript : MonoBehaviour
 
 	public virtual void BestTime()
 	{
-		// Each of the three fields is compared with its stored record on its own, and the chosen
-		// value is always written back. With no record saved, the level's starting time is the
-		// default record.
-		if (usedMinutes <= playerprefMin)
+		// The time used is compared with the stored record as a whole, minutes first, and the
+		// faster of the two is always written back, all three fields from the same run. With no
+		// record saved, the level's starting time is the default record.
+		var newRecord = usedMinutes < playerprefMin || usedMinutes == playerprefMin && (usedSeconds < playerprefSec || usedSeconds == playerprefSec && usedMonoSeconds <= playerprefMonosec);
+		if (newRecord)
 		{
 			toShowBestMinute = usedMinutes;
 			PlayerPrefs.SetInt(levelWise_minuteKeys, usedMinutes);
@@ -676,8 +688,7 @@ public class ParkingColliderScript : MonoBehaviour
 			toShowBestMinute = playerprefMin;
 			PlayerPrefs.SetInt(levelWise_minuteKeys, playerprefMin);
 		}
-		// Seconds are also taken when fewer minutes were used, even if the seconds are higher.
-		if (usedMinutes <= playerprefMin && usedSeconds <= playerprefSec || usedMinutes < playerprefMin && usedSeconds > playerprefSec)
+		if (newRecord)
 		{
 			toShowBestSeconds = usedSeconds;
 			PlayerPrefs.SetInt(levelWise_secondsKeys, usedSeconds);
@@ -687,8 +698,7 @@ public class ParkingColliderScript : MonoBehaviour
 			toShowBestSeconds = playerprefSec;
 			PlayerPrefs.SetInt(levelWise_secondsKeys, playerprefSec);
 		}
-		// Hundredths follow the same rule, checked against the seconds instead of the minutes.
-		if (usedSeconds <= playerprefSec && usedMonoSeconds <= playerprefMonosec || usedSeconds < playerprefSec && usedMonoSeconds > playerprefMonosec)
+		if (newRecord)
 		{
 			toShowBestMonoSec = usedMonoSeconds;
 			PlayerPrefs.SetInt(levelWise_monoSeconds, usedMonoSeconds);
