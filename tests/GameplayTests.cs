@@ -240,6 +240,10 @@ public class GameplayTests
 		Assert.Equal(1f, Time.timeScale);
 		Assert.True(Play.Shown("ParkingBar") && Play.Shown("Time"));
 		Assert.False(Play.Shown("Background") || Play.Shown("Title") || Play.Shown("Resume") || Play.Shown("Menu"));
+		// A second pause shows the title where the first did.
+		float titleHeight = Play.Get<GUIText>("Title").pixelOffset.y;
+		Play.Run("tap Pause");
+		Assert.Equal(titleHeight, Play.Get<GUIText>("Title").pixelOffset.y);
 	}
 
 	[Fact]

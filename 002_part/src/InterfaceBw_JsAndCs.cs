@@ -96,6 +96,8 @@ public class InterfaceBw_JsAndCs : MonoBehaviour
 	[HideInInspector]
 	public bool disableMobeileControlPrefabFlag = false;				
 
+	private bool textRaised = false;
+
 	///**
 	// * Unity Method 
 	// * This method stores this instance in the static reference
@@ -195,9 +197,10 @@ public class InterfaceBw_JsAndCs : MonoBehaviour
 		levelORcrashedOrTimeOverBG.enabled = true;
 		
 
-		// Raises the text 20 pixels on every call, so the moves add up. From 100 it goes to 120,
-		// then 140 on the next call.
-		float yPos = for_Pu_LC_TU_GO_.pixelOffset.y + 20 ;
+		// Raises the text 20 pixels on the first call only, so a later call leaves it there. From
+		// 100 it goes to 120, and stays at 120.
+		float yPos = for_Pu_LC_TU_GO_.pixelOffset.y + (textRaised ? 0 : 20) ;
+		textRaised = true;
 		
 
 			// pixelOffset is a Vector2 struct, so it must be copied, changed and assigned back.
