@@ -1,7 +1,5 @@
 using System;
 using System.Collections;
-using Boo.Lang;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -211,7 +209,7 @@ public class ParkingColliderScript : MonoBehaviour
 		playerprefMin = PlayerPrefs.GetInt(levelWise_minuteKeys, givenMinute);
 		playerprefSec = PlayerPrefs.GetInt(levelWise_secondsKeys, givenSeconds);
 		playerprefMonosec = PlayerPrefs.GetInt(levelWise_monoSeconds, givenMonoSeconds);
-		values = PlayerPrefs.GetInt(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("A-", SelectAeraScript.selectedArea), "-L-"), LevelOpeningScript.Level), -1);
+		values = PlayerPrefs.GetInt("A-" + SelectAeraScript.selectedArea + "-L-" + LevelOpeningScript.Level, -1);
 		if (values == 3)
 		{
 			timeRunnerGuiTexture.texture = timeRunner3;
@@ -228,7 +226,7 @@ public class ParkingColliderScript : MonoBehaviour
 		{
 			timeRunnerGuiTexture.texture = timeRunnerempty;
 		}
-		levelname = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(" ", ConstantStrings.Area), SelectAeraScript.selectedArea), "  "), ConstantStrings.Level), LevelOpeningScript.Level);
+		levelname = " " + ConstantStrings.Area + SelectAeraScript.selectedArea + "  " + ConstantStrings.Level + LevelOpeningScript.Level;
 		StartCoroutine_Auto(GuiTextUp_DownScript.Down(0, 220, levelname, false));
 	}
 
@@ -423,7 +421,7 @@ public class ParkingColliderScript : MonoBehaviour
 				monosec = 100;
 			}
 		}
-		time_Guitext.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(" ", min), " : "), sec), " : "), monosec);
+		time_Guitext.text = " " + min + " : " + sec + " : " + monosec;
 	}
 
 	/// <summary>
@@ -538,39 +536,39 @@ public class ParkingColliderScript : MonoBehaviour
 			{
 				// Key "A-<area>-L-<level>" holds the star count: -1 locked, 0 unlocked with no
 				// stars, 1 to 3 stars. A new count is only stored when it is higher.
-				var tempCurrentLevelStarValue = PlayerPrefs.GetInt(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("A-", SelectAeraScript.selectedArea), "-L-"), LevelOpeningScript.Level), -1);
+				var tempCurrentLevelStarValue = PlayerPrefs.GetInt("A-" + SelectAeraScript.selectedArea + "-L-" + LevelOpeningScript.Level, -1);
 				if (tempCurrentLevelStarValue < number)
 				{
-					PlayerPrefs.SetInt(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("A-", SelectAeraScript.selectedArea), "-L-"), LevelOpeningScript.Level), number);
+					PlayerPrefs.SetInt("A-" + SelectAeraScript.selectedArea + "-L-" + LevelOpeningScript.Level, number);
 				}
 				// selectedArea is increased inside this expression, so the key written is the next
 				// area's key, and the lines below already refer to the new area.
-				PlayerPrefs.SetInt(RuntimeServices.op_Addition("A-", SelectAeraScript.selectedArea = SelectAeraScript.selectedArea + 1), 0);
+				PlayerPrefs.SetInt("A-" + ++SelectAeraScript.selectedArea, 0);
 				LevelOpeningScript.Level = 1;
-				var tempNextLevelStarValue = PlayerPrefs.GetInt(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("A-", SelectAeraScript.selectedArea), "-L-"), LevelOpeningScript.Level), -1);
+				var tempNextLevelStarValue = PlayerPrefs.GetInt("A-" + SelectAeraScript.selectedArea + "-L-" + LevelOpeningScript.Level, -1);
 				// Level 1 is opened only if it is still locked, so stars already earned there are
 				// kept.
 				if (tempNextLevelStarValue < 0)
 				{
-					PlayerPrefs.SetInt(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("A-", SelectAeraScript.selectedArea), "-L-"), LevelOpeningScript.Level), 0);
+					PlayerPrefs.SetInt("A-" + SelectAeraScript.selectedArea + "-L-" + LevelOpeningScript.Level, 0);
 				}
 			}
 			else
 			{
-				print(RuntimeServices.op_Addition("LevelOpeningScript.Level=", LevelOpeningScript.Level));
-				var tempCurrentLevelStarValue1 = PlayerPrefs.GetInt(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("A-", SelectAeraScript.selectedArea), "-L-"), LevelOpeningScript.Level), -1);
+				print("LevelOpeningScript.Level=" + LevelOpeningScript.Level);
+				var tempCurrentLevelStarValue1 = PlayerPrefs.GetInt("A-" + SelectAeraScript.selectedArea + "-L-" + LevelOpeningScript.Level, -1);
 				if (tempCurrentLevelStarValue1 < number)
 				{
-					PlayerPrefs.SetInt(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("A-", SelectAeraScript.selectedArea), "-L-"), LevelOpeningScript.Level), number);
+					PlayerPrefs.SetInt("A-" + SelectAeraScript.selectedArea + "-L-" + LevelOpeningScript.Level, number);
 				}
 				// This increases LevelOpeningScript.Level, so the static now points at the next
 				// level.
 				UnlockAnotherLevel(true, false);
 			}
-			CurrentTimeText.text = RuntimeServices.op_Addition(" ", ConstantStrings.TimeTaken);
+			CurrentTimeText.text = " " + ConstantStrings.TimeTaken;
 			CurrentTimeText.enabled = true;
 			StartCoroutine_Auto(TextMovement(CurrentTimeText, 150, true));
-			time_Guitext.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(string.Empty, usedMinutes), " : "), usedSeconds), " : "), usedMonoSeconds);
+			time_Guitext.text = usedMinutes + " : " + usedSeconds + " : " + usedMonoSeconds;
 			Vector2 timeOffset = time_Guitext.pixelOffset;
 			// The time text lines up with the best-time text and is placed at 190 scaled pixels
 			// high.
@@ -580,11 +578,11 @@ public class ParkingColliderScript : MonoBehaviour
 			time_Guitext.enabled = true;
 			StartCoroutine_Auto(TextMovement(time_Guitext, 250, false));
 			yield return new WaitForSeconds(1f);
-			BextTimeText.text = RuntimeServices.op_Addition(" ", ConstantStrings.BestTime);
+			BextTimeText.text = " " + ConstantStrings.BestTime;
 			BextTimeText.enabled = true;
 			StartCoroutine_Auto(TextMovement(BextTimeText, 150, true));
 			yield return new WaitForSeconds(1f);
-			bestTime.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(string.Empty, toShowBestMinute), " : "), toShowBestSeconds), " : "), toShowBestMonoSec);
+			bestTime.text = toShowBestMinute + " : " + toShowBestSeconds + " : " + toShowBestMonoSec;
 			bestTime.enabled = true;
 			StartCoroutine_Auto(TextMovement(bestTime, 250, false));
 			if (number == 3)
@@ -631,7 +629,7 @@ public class ParkingColliderScript : MonoBehaviour
 			Vector2 looseOffset = you_looseText.pixelOffset;
 			looseOffset.y = 190f * AdjustGUI.hmult;
 			you_looseText.pixelOffset = looseOffset;
-			you_looseText.text = RuntimeServices.op_Addition(" ", ConstantStrings.youLoose);
+			you_looseText.text = " " + ConstantStrings.youLoose;
 			you_looseText.enabled = true;
 			StartCoroutine_Auto(TextMovement(you_looseText, 250, true));
 			InterfaceBw_JsAndCs.thisGameObject.size_of_textureAnd_Enabled(true, false, false, true, false, 1, 70, 180, 340, 280, 340, 230, 0);
@@ -653,20 +651,20 @@ public class ParkingColliderScript : MonoBehaviour
 			LevelOpeningScript.Level++;
 			// A level that already has stars is left as it is; only a still-locked level is set to
 			// 0.
-			var nextLevelStarValue = PlayerPrefs.GetInt(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("A-", SelectAeraScript.selectedArea), "-L-"), LevelOpeningScript.Level), -1);
+			var nextLevelStarValue = PlayerPrefs.GetInt("A-" + SelectAeraScript.selectedArea + "-L-" + LevelOpeningScript.Level, -1);
 			if (nextLevelStarValue < 0)
 			{
-				PlayerPrefs.SetInt(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("A-", SelectAeraScript.selectedArea), "-L-"), LevelOpeningScript.Level), 0);
+				PlayerPrefs.SetInt("A-" + SelectAeraScript.selectedArea + "-L-" + LevelOpeningScript.Level, 0);
 			}
 		}
 		else if (restart)
 		{
 			// Undoes an unlock: a level with no stars goes back to locked, one with stars stays,
 			// and Level steps back either way.
-			var currentLevelStarValue = PlayerPrefs.GetInt(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("A-", SelectAeraScript.selectedArea), "-L-"), LevelOpeningScript.Level), -1);
+			var currentLevelStarValue = PlayerPrefs.GetInt("A-" + SelectAeraScript.selectedArea + "-L-" + LevelOpeningScript.Level, -1);
 			if (currentLevelStarValue <= 0)
 			{
-				PlayerPrefs.SetInt(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("A-", SelectAeraScript.selectedArea), "-L-"), LevelOpeningScript.Level), -1);
+				PlayerPrefs.SetInt("A-" + SelectAeraScript.selectedArea + "-L-" + LevelOpeningScript.Level, -1);
 			}
 			LevelOpeningScript.Level--;
 		}
