@@ -109,11 +109,6 @@ namespace UnityEngine
 			return new Coroutine();
 		}
 
-		public Coroutine StartCoroutine_Auto(IEnumerator routine)
-		{
-			return StartCoroutine(routine);
-		}
-
 		public static void print(object message)
 		{
 			Console.WriteLine(message);

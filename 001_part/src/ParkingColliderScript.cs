@@ -227,7 +227,7 @@ public class ParkingColliderScript : MonoBehaviour
 			timeRunnerGuiTexture.texture = timeRunnerempty;
 		}
 		levelname = " " + ConstantStrings.Area + SelectAeraScript.selectedArea + "  " + ConstantStrings.Level + LevelOpeningScript.Level;
-		StartCoroutine_Auto(GuiTextUp_DownScript.Down(0, 220, levelname, false));
+		StartCoroutine(GuiTextUp_DownScript.Down(0, 220, levelname, false));
 	}
 
 	public virtual IEnumerator OnTriggerEnter(Collider hit)
@@ -358,12 +358,12 @@ public class ParkingColliderScript : MonoBehaviour
 			{
 				InterfaceBw_JsAndCs.thisGameObject.stopTimeFlag = false;
 				mainFlag = false;
-				StartCoroutine_Auto(gameoverORcrashed_And_levelComplete_And_TimeOver(true, false, false));
+				StartCoroutine(gameoverORcrashed_And_levelComplete_And_TimeOver(true, false, false));
 			}
 			else if (min == 0 && sec == 0 && monosec == 0 && !InsideParking_PlaceFlag)
 			{
 				mainFlag = false;
-				StartCoroutine_Auto(gameoverORcrashed_And_levelComplete_And_TimeOver(false, true, false));
+				StartCoroutine(gameoverORcrashed_And_levelComplete_And_TimeOver(false, true, false));
 			}
 		}
 		// PlayerCar_Script sets this flag on a crash; it is cleared here first so the crash handling
@@ -375,7 +375,7 @@ public class ParkingColliderScript : MonoBehaviour
 			JCBridge.LaunchAdInterstitial();
 			mainCamera_audioSource.enabled = false;
 			AudioControllingScript.audioControlling.ControllingAudio(1);
-			StartCoroutine_Auto(GuiTextUp_DownScript.Down(0, 180, "none", true));
+			StartCoroutine(GuiTextUp_DownScript.Down(0, 180, "none", true));
 		}
 	}
 
@@ -442,7 +442,7 @@ public class ParkingColliderScript : MonoBehaviour
 			cubeCameraScript.toEnabledRotateCamerFlag = true;
 			barGameObject.SetActive(false);
 			levelCompleteFlag1 = true;
-			StartCoroutine_Auto(GuiTextUp_DownScript.Down(1, 180, "none", true));
+			StartCoroutine(GuiTextUp_DownScript.Down(1, 180, "none", true));
 			// These numbers feed both the star rating and BestTime. A field below zero borrows from
 			// the one above it, as time() counts: a second has 100 steps, and a minute restarts the
 			// seconds at reintiliazetheValueofSec.
@@ -567,7 +567,7 @@ public class ParkingColliderScript : MonoBehaviour
 			}
 			CurrentTimeText.text = " " + ConstantStrings.TimeTaken;
 			CurrentTimeText.enabled = true;
-			StartCoroutine_Auto(TextMovement(CurrentTimeText, 150, true));
+			StartCoroutine(TextMovement(CurrentTimeText, 150, true));
 			time_Guitext.text = usedMinutes + " : " + usedSeconds + " : " + usedMonoSeconds;
 			Vector2 timeOffset = time_Guitext.pixelOffset;
 			// The time text lines up with the best-time text and is placed at 190 scaled pixels
@@ -576,35 +576,35 @@ public class ParkingColliderScript : MonoBehaviour
 			timeOffset.y = 190f * AdjustGUI.hmult;
 			time_Guitext.pixelOffset = timeOffset;
 			time_Guitext.enabled = true;
-			StartCoroutine_Auto(TextMovement(time_Guitext, 250, false));
+			StartCoroutine(TextMovement(time_Guitext, 250, false));
 			yield return new WaitForSeconds(1f);
 			BextTimeText.text = " " + ConstantStrings.BestTime;
 			BextTimeText.enabled = true;
-			StartCoroutine_Auto(TextMovement(BextTimeText, 150, true));
+			StartCoroutine(TextMovement(BextTimeText, 150, true));
 			yield return new WaitForSeconds(1f);
 			bestTime.text = toShowBestMinute + " : " + toShowBestSeconds + " : " + toShowBestMonoSec;
 			bestTime.enabled = true;
-			StartCoroutine_Auto(TextMovement(bestTime, 250, false));
+			StartCoroutine(TextMovement(bestTime, 250, false));
 			if (number == 3)
 			{
 				yield return new WaitForSeconds(1f);
-				StartCoroutine_Auto(decreaseStar1Width.decreaseWidth());
+				StartCoroutine(decreaseStar1Width.decreaseWidth());
 				yield return new WaitForSeconds(1f);
-				StartCoroutine_Auto(decreaseStar2Width.decreaseWidth());
+				StartCoroutine(decreaseStar2Width.decreaseWidth());
 				yield return new WaitForSeconds(1f);
-				StartCoroutine_Auto(decreaseStar3Width.decreaseWidth());
+				StartCoroutine(decreaseStar3Width.decreaseWidth());
 			}
 			else if (number == 2)
 			{
 				yield return new WaitForSeconds(1f);
-				StartCoroutine_Auto(decreaseStar1Width.decreaseWidth());
+				StartCoroutine(decreaseStar1Width.decreaseWidth());
 				yield return new WaitForSeconds(1f);
-				StartCoroutine_Auto(decreaseStar2Width.decreaseWidth());
+				StartCoroutine(decreaseStar2Width.decreaseWidth());
 			}
 			else if (number == 1)
 			{
 				yield return new WaitForSeconds(1f);
-				StartCoroutine_Auto(decreaseStar1Width.decreaseWidth());
+				StartCoroutine(decreaseStar1Width.decreaseWidth());
 			}
 		}
 		else if (TimeOver)
@@ -631,7 +631,7 @@ public class ParkingColliderScript : MonoBehaviour
 			you_looseText.pixelOffset = looseOffset;
 			you_looseText.text = " " + ConstantStrings.youLoose;
 			you_looseText.enabled = true;
-			StartCoroutine_Auto(TextMovement(you_looseText, 250, true));
+			StartCoroutine(TextMovement(you_looseText, 250, true));
 			InterfaceBw_JsAndCs.thisGameObject.size_of_textureAnd_Enabled(true, false, false, true, false, 1, 70, 180, 340, 280, 340, 230, 0);
 		}
 		else if (pause)
