@@ -13,8 +13,8 @@ public class AdjustGUI : MonoBehaviour
 
   public virtual void Awake()
   {
-    AdjustGUI.hmult = (float) Screen.height / 320f;
-    AdjustGUI.wmult = (float) Screen.width / 480f;
+    AdjustGUI.hmult = Screen.height / 320f;
+    AdjustGUI.wmult = Screen.width / 480f;
     InterfaceBw_JsAndCs.height = AdjustGUI.hmult;
     InterfaceBw_JsAndCs.weidth = AdjustGUI.wmult;
   }

@@ -12,7 +12,7 @@ public class CameraScript : MonoBehaviour
     if (this.toEnabledRotateCamerFlag)
     {
       this.toEnabledRotateCamerFlag = false;
-      ((Behaviour) this.rotateCamera).enabled = true;
+      this.rotateCamera.enabled = true;
     }
   }
 }

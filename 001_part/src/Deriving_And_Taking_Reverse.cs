@@ -24,7 +24,7 @@ public class Deriving_And_Taking_Reverse : MonoBehaviour
       this.reverseFlag = true;
       this.driveFlag = false;
       this.smooth_followScript.takingReverse = true;
-      this.guiTexture.texture = (Texture) this.textures[0];
+      this.guiTexture.texture = this.textures[0];
     }
     else
     {
@@ -35,7 +35,7 @@ public class Deriving_And_Taking_Reverse : MonoBehaviour
       this.driveFlag = true;
       this.reverseFlag = false;
       this.smooth_followScript.takingReverse = false;
-      this.guiTexture.texture = (Texture) this.textures[1];
+      this.guiTexture.texture = this.textures[1];
     }
   }
 

@@ -23,40 +23,40 @@ public class GuiTextUp_Down : MonoBehaviour
       pixelOffset1.y = 280 * AdjustGUI.hmult;
       this.guiText.pixelOffset = pixelOffset1;
       this.guiText.text = ConstantScript.TextsA[indexpos];
-      ((Behaviour) this.guiText).enabled = true;
+      this.guiText.enabled = true;
       // If condition is above 280, the loop never runs and the text shows at 280 only.
       for (int a = 280; a >= condition; a -= 10)
       {
         // Each step waits at least one frame, so the speed depends on frame rate.
-        yield return (object) new WaitForSeconds(1E-05f);
+        yield return new WaitForSeconds(1E-05f);
         Vector2 pixelOffset2 = this.guiText.pixelOffset;
         pixelOffset2.y = a * AdjustGUI.hmult;
         this.guiText.pixelOffset = pixelOffset2;
       }
-      yield return (object) new WaitForSeconds((float) 1);
-      ((Behaviour) this.guiText).enabled = false;
+      yield return new WaitForSeconds(1f);
+      this.guiText.enabled = false;
     }
     else
     {
       this.guiText.text = str;
-      ((Behaviour) this.guiText).enabled = true;
+      this.guiText.enabled = true;
       for (int b = 280; b >= condition; b -= 10)
       {
-        yield return (object) new WaitForSeconds(1E-05f);
+        yield return new WaitForSeconds(1E-05f);
         Vector2 pixelOffset1 = this.guiText.pixelOffset;
         pixelOffset1.y = b * AdjustGUI.hmult;
         this.guiText.pixelOffset = pixelOffset1;
       }
-      yield return (object) new WaitForSeconds((float) 1);
+      yield return new WaitForSeconds(1f);
       for (int b = condition; b <= 320; b += 10)
       {
-        yield return (object) new WaitForSeconds(1E-05f);
+        yield return new WaitForSeconds(1E-05f);
         Vector2 pixelOffset1 = this.guiText.pixelOffset;
         pixelOffset1.y = b * AdjustGUI.hmult;
         this.guiText.pixelOffset = pixelOffset1;
       }
-      yield return (object) new WaitForSeconds(0.5f);
-      ((Behaviour) this.guiText).enabled = false;
+      yield return new WaitForSeconds(0.5f);
+      this.guiText.enabled = false;
     }
   }
 

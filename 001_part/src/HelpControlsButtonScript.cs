@@ -28,21 +28,21 @@ public class HelpControlsButtonScript : MonoBehaviour
     if (PlayerCar_Script.MobileControls == 1)
     {
       this.HelpTitle_GUIText.text = ConstantStrings.HelpText_5;
-      this.Help4_GUITexture.texture = (Texture) this.TiltTexture;
+      this.Help4_GUITexture.texture = this.TiltTexture;
       this.Help4_GUIText.text = ConstantStrings.HelpText_6;
-      this.guiTexture.texture = (Texture) this.tiltNormal;
+      this.guiTexture.texture = this.tiltNormal;
     }
     else
     {
       if (PlayerCar_Script.MobileControls != 2)
         return;
       this.HelpTitle_GUIText.text = ConstantStrings.HelpText_4;
-      this.Help4_GUITexture.texture = (Texture) this.ArrowTexture;
+      this.Help4_GUITexture.texture = this.ArrowTexture;
       Vector2 pixelOffset = this.Help4_GUIText.pixelOffset;
       pixelOffset.x = this.Help4_GUIText.pixelOffset.x - 5f;
       this.Help4_GUIText.pixelOffset = pixelOffset;
       this.Help4_GUIText.text = ConstantStrings.HelpText_7;
-      this.guiTexture.texture = (Texture) this.touchNormal;
+      this.guiTexture.texture = this.touchNormal;
     }
   }
 
@@ -55,11 +55,11 @@ public class HelpControlsButtonScript : MonoBehaviour
     if (HelpControlsButtonScript.touchControlFlag)
     {
       PlayerCar_Script.MobileControls = 1;
-      this.guiTexture.texture = (Texture) this.tiltglow;
+      this.guiTexture.texture = this.tiltglow;
       this.HelpTitle_GUIText.text = ConstantStrings.HelpText_5;
-      this.Help4_GUITexture.texture = (Texture) this.TiltTexture;
+      this.Help4_GUITexture.texture = this.TiltTexture;
       this.Help4_GUIText.text = ConstantStrings.HelpText_6;
-      this.guiTexture.texture = (Texture) this.tiltglow;
+      this.guiTexture.texture = this.tiltglow;
       Vector2 pixelOffset1 = this.Help4_GUIText.pixelOffset;
       // This undoes the 5 px left shift that the touch branch applies. Repeated toggles stay
       // balanced only if the branches alternate.
@@ -69,9 +69,9 @@ public class HelpControlsButtonScript : MonoBehaviour
     else
     {
       PlayerCar_Script.MobileControls = 2;
-      this.guiTexture.texture = (Texture) this.touchglow;
+      this.guiTexture.texture = this.touchglow;
       this.HelpTitle_GUIText.text = ConstantStrings.HelpText_4;
-      this.Help4_GUITexture.texture = (Texture) this.ArrowTexture;
+      this.Help4_GUITexture.texture = this.ArrowTexture;
       Vector2 pixelOffset2 = this.Help4_GUIText.pixelOffset;
       pixelOffset2.x = this.Help4_GUIText.pixelOffset.x - 5f;
       this.Help4_GUIText.pixelOffset = pixelOffset2;
@@ -84,12 +84,12 @@ public class HelpControlsButtonScript : MonoBehaviour
     if (HelpControlsButtonScript.touchControlFlag)
     {
       HelpControlsButtonScript.touchControlFlag = false;
-      this.guiTexture.texture = (Texture) this.tiltNormal;
+      this.guiTexture.texture = this.tiltNormal;
     }
     else
     {
       HelpControlsButtonScript.touchControlFlag = true;
-      this.guiTexture.texture = (Texture) this.touchNormal;
+      this.guiTexture.texture = this.touchNormal;
     }
   }
 

@@ -15,15 +15,15 @@ public class HelpScreen : MonoBehaviour
       // A near-zero timeScale freezes gameplay while the help is shown. OnMouseDown puts it back
       // to 1.
       Time.timeScale = 1f / 1000f;
-      ((Behaviour) this.guiTexture).enabled = true;
-      ((Behaviour) this.Tap_To_Continue).enabled = true;
+      this.guiTexture.enabled = true;
+      this.Tap_To_Continue.enabled = true;
       this.StartCoroutine(this.blink());
     }
     else
     {
       Time.timeScale = 1f;
-      ((Behaviour) this.guiTexture).enabled = false;
-      ((Behaviour) this.Tap_To_Continue).enabled = false;
+      this.guiTexture.enabled = false;
+      this.Tap_To_Continue.enabled = false;
     }
   }
 
@@ -31,22 +31,22 @@ public class HelpScreen : MonoBehaviour
   {
     this.blinkFlag = false;
     Time.timeScale = 1f;
-    ((Behaviour) this.guiTexture).enabled = false;
+    this.guiTexture.enabled = false;
   }
 
   public virtual IEnumerator blink()
   {
     while (this.blinkFlag)
     {
-      ((Behaviour) this.Tap_To_Continue).enabled = true;
+      this.Tap_To_Continue.enabled = true;
       // WaitForSeconds runs on scaled time. At timeScale 0.001, 1/2500 s lasts about 0.4 s of real
       // time.
-      yield return (object) new WaitForSeconds(1f / 2500f);
-      ((Behaviour) this.Tap_To_Continue).enabled = false;
-      yield return (object) new WaitForSeconds(1f / 2500f);
-      ((Behaviour) this.Tap_To_Continue).enabled = true;
+      yield return new WaitForSeconds(1f / 2500f);
+      this.Tap_To_Continue.enabled = false;
+      yield return new WaitForSeconds(1f / 2500f);
+      this.Tap_To_Continue.enabled = true;
     }
-    ((Behaviour) this.Tap_To_Continue).enabled = false;
+    this.Tap_To_Continue.enabled = false;
   }
 
   public virtual void  Main() {}

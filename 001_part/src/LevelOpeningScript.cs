@@ -26,23 +26,23 @@ public class LevelOpeningScript : MonoBehaviour
     // locked. Values 0–3 mean unlocked with that many stars.
     this.PlayrePrefValue = PlayerPrefs.GetInt("A-" + SelectAeraScript.selectedArea + "-L-" + this.LevelValue, -1);
     if (this.PlayrePrefValue == 0)
-      this.guiTexture.texture = (Texture) this.levelTexture_Normal;
+      this.guiTexture.texture = this.levelTexture_Normal;
     else if (this.PlayrePrefValue == 1)
-      this.guiTexture.texture = (Texture) this.levelTexture_Star_1;
+      this.guiTexture.texture = this.levelTexture_Star_1;
     else if (this.PlayrePrefValue == 2)
-      this.guiTexture.texture = (Texture) this.levelTexture_Star_2;
+      this.guiTexture.texture = this.levelTexture_Star_2;
     else if (this.PlayrePrefValue == 3)
-      this.guiTexture.texture = (Texture) this.levelTexture_Star_3;
+      this.guiTexture.texture = this.levelTexture_Star_3;
     else
-      this.guiTexture.texture = (Texture) this.lock_levelTexture_Normal;
+      this.guiTexture.texture = this.lock_levelTexture_Normal;
   }
 
   public virtual void OnMouseDown()
   {
     if (this.PlayrePrefValue >= 0)
-      this.guiTexture.texture = (Texture) this.levelTexture_Glow;
+      this.guiTexture.texture = this.levelTexture_Glow;
     else
-      this.guiTexture.texture = (Texture) this.lock_levelTexture_Glow;
+      this.guiTexture.texture = this.lock_levelTexture_Glow;
   }
 
   public virtual IEnumerator OnMouseUp()
@@ -54,22 +54,22 @@ public class LevelOpeningScript : MonoBehaviour
       this.level_to_open = this.LevelValue + LevelOpeningScript.setvalue;
       LevelOpeningScript.Level = this.LevelValue;
       if (this.PlayrePrefValue == 0)
-        this.guiTexture.texture = (Texture) this.levelTexture_Normal;
+        this.guiTexture.texture = this.levelTexture_Normal;
       else if (this.PlayrePrefValue == 1)
-        this.guiTexture.texture = (Texture) this.levelTexture_Star_1;
+        this.guiTexture.texture = this.levelTexture_Star_1;
       else if (this.PlayrePrefValue == 2)
-        this.guiTexture.texture = (Texture) this.levelTexture_Star_2;
+        this.guiTexture.texture = this.levelTexture_Star_2;
       else if (this.PlayrePrefValue == 3)
-        this.guiTexture.texture = (Texture) this.levelTexture_Star_3;
+        this.guiTexture.texture = this.levelTexture_Star_3;
       // The loading texture is enabled after the load is requested. The 2 s wait only runs if this
       // object lives on past the scene change.
       Application.LoadLevel(this.level_to_open);
-      ((Behaviour) this.LoadingTexture).enabled = true;
-      yield return (object) new WaitForSeconds((float) 2);
-      ((Behaviour) this.LoadingTexture).enabled = false;
+      this.LoadingTexture.enabled = true;
+      yield return new WaitForSeconds(2f);
+      this.LoadingTexture.enabled = false;
     }
     else
-      this.guiTexture.texture = (Texture) this.lock_levelTexture_Normal;
+      this.guiTexture.texture = this.lock_levelTexture_Normal;
   }
 
   public virtual void  Main() {}

@@ -10,18 +10,18 @@ public class MainMenuScript : MonoBehaviour
 
   public virtual void OnMouseDown()
   {
-    this.guiTexture.texture = (Texture) this.MainMenuButtonTexture[0];
+    this.guiTexture.texture = this.MainMenuButtonTexture[0];
     AudioControllingScript.audioControlling.ControllingAudio(2);
   }
 
   public virtual IEnumerator OnMouseUp()
   {
-    this.guiTexture.texture = (Texture) this.MainMenuButtonTexture[1];
+    this.guiTexture.texture = this.MainMenuButtonTexture[1];
     // The scene is loaded by name, so FirstSceneName must match a scene in the build settings.
     Application.LoadLevel(this.FirstSceneName);
-    ((Behaviour) this.LoadingTexture).enabled = true;
-    yield return (object) new WaitForSeconds((float) 3);
-    ((Behaviour) this.LoadingTexture).enabled = false;
+    this.LoadingTexture.enabled = true;
+    yield return new WaitForSeconds(3f);
+    this.LoadingTexture.enabled = false;
   }
 
   public virtual void  Main() {}

@@ -23,8 +23,8 @@ public class MovingObjects : MonoBehaviour
     this.transform.position = Vector3.MoveTowards(this.transform.position, this.target[this.indexposition].position, 0.1f);
     // The heading turns by at most 1 degree per frame towards rotationValue. The x and z rotation
     // are forced to 0.
-    float num = Mathf.MoveTowardsAngle(this.transform.eulerAngles.y, (float) this.rotationValue, (float) 1);
-    this.transform.eulerAngles = new Vector3((float) 0, num, (float) 0);
+    float heading = Mathf.MoveTowardsAngle(this.transform.eulerAngles.y, this.rotationValue, 1f);
+    this.transform.eulerAngles = new Vector3(0f, heading, 0f);
   }
 
   /// <summary>

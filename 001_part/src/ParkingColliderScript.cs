@@ -235,9 +235,9 @@ public class ParkingColliderScript : MonoBehaviour
 		// eulerAngles.y is always in the 0 to 360 range, so a heading that crosses north cannot be
 		// caught by one window; three inclusive windows let a level accept several headings or
 		// split one across the wrap.
-		Condition1 = PlayerCarTransform.eulerAngles.y >= (float)rotateValue1 && PlayerCarTransform.eulerAngles.y <= (float)rotateValue2;
-		Condition2 = PlayerCarTransform.eulerAngles.y >= (float)rotateValue3 && PlayerCarTransform.eulerAngles.y <= (float)rotateValue4;
-		Condition3 = PlayerCarTransform.eulerAngles.y >= (float)rotateValue5 && PlayerCarTransform.eulerAngles.y <= (float)rotateValue6;
+		Condition1 = PlayerCarTransform.eulerAngles.y >= rotateValue1 && PlayerCarTransform.eulerAngles.y <= rotateValue2;
+		Condition2 = PlayerCarTransform.eulerAngles.y >= rotateValue3 && PlayerCarTransform.eulerAngles.y <= rotateValue4;
+		Condition3 = PlayerCarTransform.eulerAngles.y >= rotateValue5 && PlayerCarTransform.eulerAngles.y <= rotateValue6;
 		// The tag check comes after the angle test, so Condition1-3 are overwritten by any trigger
 		// the car touches, not only the parking bay.
 		if (hit.gameObject.tag == "Parking_Place_Inside_Collider" && (Condition1 || Condition2 || Condition3))
@@ -272,9 +272,9 @@ public class ParkingColliderScript : MonoBehaviour
 		// does nothing further.
 		if (hit.gameObject.tag == "Parking_Place_Inside_Collider" && !InsideParking_PlaceFlag)
 		{
-			Condition1 = PlayerCarTransform.eulerAngles.y >= (float)rotateValue1 && PlayerCarTransform.eulerAngles.y <= (float)rotateValue2;
-			Condition2 = PlayerCarTransform.eulerAngles.y >= (float)rotateValue3 && PlayerCarTransform.eulerAngles.y <= (float)rotateValue4;
-			Condition3 = PlayerCarTransform.eulerAngles.y >= (float)rotateValue5 && PlayerCarTransform.eulerAngles.y <= (float)rotateValue6;
+			Condition1 = PlayerCarTransform.eulerAngles.y >= rotateValue1 && PlayerCarTransform.eulerAngles.y <= rotateValue2;
+			Condition2 = PlayerCarTransform.eulerAngles.y >= rotateValue3 && PlayerCarTransform.eulerAngles.y <= rotateValue4;
+			Condition3 = PlayerCarTransform.eulerAngles.y >= rotateValue5 && PlayerCarTransform.eulerAngles.y <= rotateValue6;
 			if (Condition1 || Condition2 || Condition3)
 			{
 				// Set before the wait, so OnTriggerEnter's delayed check can see it; OnTriggerExit

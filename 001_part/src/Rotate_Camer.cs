@@ -11,7 +11,7 @@ public class Rotate_Camer : MonoBehaviour
   {
     // A positive levelWiseRotateValue orbits clockwise seen from above, because the value is
     // negated. Target must be assigned, since it is used without a null check.
-    this.transform.RotateAround(this.target.position, Vector3.up, (float) -this.levelWiseRotateValue * Time.deltaTime);
+    this.transform.RotateAround(this.target.position, Vector3.up, -this.levelWiseRotateValue * Time.deltaTime);
     this.transform.LookAt(this.target);
   }
 

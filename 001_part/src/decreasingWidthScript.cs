@@ -11,12 +11,12 @@ public class decreasingWidthScript : MonoBehaviour
   {
     Rect inset = this.guiTexture.pixelInset;
     float width = inset.width;
-    ((Behaviour) this.guiTexture).enabled = true;
+    this.guiTexture.enabled = true;
     for (float w = width * 2f; w > width; w -= 4f * AdjustGUI.wmult)
     {
       inset.width = w;
       this.guiTexture.pixelInset = inset;
-      yield return (object) null;
+      yield return null;
     }
     inset.width = width;
     this.guiTexture.pixelInset = inset;

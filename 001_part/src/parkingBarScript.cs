@@ -31,6 +31,6 @@ public class parkingBarScript : MonoBehaviour
       this.filledFor = 0f;
       this.count = 0;
     }
-    this.guiTexture.texture = (Texture) this.barTextures[this.count];
+    this.guiTexture.texture = this.barTextures[this.count];
   }
 }

@@ -16,7 +16,7 @@ public class InstantiateAd : MonoBehaviour
 		if(!Ad_exist_flag)
 		{
 			Ad_exist_flag=true;
-			Transform ob=(Transform)Instantiate(Ad_Mob,Vector3.zero,Quaternion.identity);
+			Instantiate(Ad_Mob,Vector3.zero,Quaternion.identity);
 		}
 	}
 
