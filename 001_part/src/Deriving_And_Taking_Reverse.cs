@@ -16,7 +16,7 @@ public class Deriving_And_Taking_Reverse : MonoBehaviour
   /// </summary>
   public virtual void OnMouseDown()
   {
-    AudioControllingScript.audioControlling.ControllingAudio(2);
+    AudioControllingScript.audioControlling.ControllingAudio(ConstantScript.CLICKBUTTON);
     if (this.flag1)
     {
       this.flag1 = false;

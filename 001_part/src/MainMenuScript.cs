@@ -11,7 +11,7 @@ public class MainMenuScript : MonoBehaviour
   public virtual void OnMouseDown()
   {
     this.guiTexture.texture = this.MainMenuButtonTexture[0];
-    AudioControllingScript.audioControlling.ControllingAudio(2);
+    AudioControllingScript.audioControlling.ControllingAudio(ConstantScript.CLICKBUTTON);
   }
 
   public virtual IEnumerator OnMouseUp()

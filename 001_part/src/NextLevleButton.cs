@@ -10,7 +10,7 @@ public class NextLevleButton : MonoBehaviour
   public virtual IEnumerator OnMouseDown()
   {
     this.guiTexture.texture = this.NextLevelButton_Textures[0];
-    AudioControllingScript.audioControlling.ControllingAudio(2);
+    AudioControllingScript.audioControlling.ControllingAudio(ConstantScript.CLICKBUTTON);
     // This loads the next scene in build order. On the last scene, index loadedLevel + 1 does not
     // exist.
     Application.LoadLevel(Application.loadedLevel + 1);

@@ -199,7 +199,7 @@ public class ParkingColliderScript : MonoBehaviour
 		InterfaceBw_JsAndCs.thisGameObject.for_Pu_LC_TU_GO_ = for_Pu_LC_TU_GO;
 		InterfaceBw_JsAndCs.thisGameObject.Texture0 = gameOver_PauseLevel_Compelete_TimeUpTextures[0];
 		InterfaceBw_JsAndCs.thisGameObject.Texture1 = gameOver_PauseLevel_Compelete_TimeUpTextures[1];
-		AudioControllingScript.audioControlling.ControllingAudio(5);
+		AudioControllingScript.audioControlling.ControllingAudio(ConstantScript.CommingAreaTextSound);
 		BextTimeText.text = ConstantStrings.BestTime;
 		CurrentTimeText.text = ConstantStrings.TimeTaken;
 		you_looseText.text = ConstantStrings.youLoose;
@@ -374,7 +374,7 @@ public class ParkingColliderScript : MonoBehaviour
 			InterfaceBw_JsAndCs.thisGameObject.disableMobeileControlPrefabFlag = true;
 			JCBridge.LaunchAdInterstitial();
 			mainCamera_audioSource.enabled = false;
-			AudioControllingScript.audioControlling.ControllingAudio(1);
+			AudioControllingScript.audioControlling.ControllingAudio(ConstantScript.HIT);
 			StartCoroutine(GuiTextUp_DownScript.Down(0, 180, "none", true));
 		}
 	}
@@ -436,7 +436,7 @@ public class ParkingColliderScript : MonoBehaviour
 			InterfaceBw_JsAndCs.thisGameObject.disableMobeileControlPrefabFlag = true;
 			mainCamera_audioSource.enabled = false;
 			JCBridge.LaunchAdInterstitial();
-			AudioControllingScript.audioControlling.ControllingAudio(3);
+			AudioControllingScript.audioControlling.ControllingAudio(ConstantScript.LevelCompleteSound);
 			InterfaceBw_JsAndCs.thisGameObject.StopSound_For_LC_GO_TU_Flag = true;
 			InterfaceBw_JsAndCs.thisGameObject.stopCarFlag = false;
 			cubeCameraScript.toEnabledRotateCamerFlag = true;

@@ -9,7 +9,7 @@ public class PauseButton : MonoBehaviour{
 	public Texture2D[] PauseButtonTexture;
 	public ParkingColliderScript parkingcollider_Script;
 	public void OnMouseDown(){
-		AudioControllingScript.audioControlling.ControllingAudio(2);
+		AudioControllingScript.audioControlling.ControllingAudio(ConstantScript.CLICKBUTTON);
 		JCBridge.LaunchAdInterstitial();
 		Time.timeScale = 0;
 		guiTexture.texture=PauseButtonTexture[0];

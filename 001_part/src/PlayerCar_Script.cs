@@ -52,7 +52,7 @@ public class PlayerCar_Script : MonoBehaviour{
 		rigidbody.centerOfMass = massCenter;
 		rigidbody.AddRelativeForce(Vector3.forward * 10.0f);
 		Constant_Init.gameState=0;
-		AudioControllingScript.audioControlling.ControllingAudio(4);
+		AudioControllingScript.audioControlling.ControllingAudio(ConstantScript.ENGINESTART);
 	}
 	/// <summary>
 	/// Runs as a coroutine so the crash sound can play for one second before the brakes lock.
@@ -68,10 +68,10 @@ public class PlayerCar_Script : MonoBehaviour{
 			InterfaceBw_JsAndCs.thisGameObject.guiTextDownFlag=true;
 			InterfaceBw_JsAndCs.thisGameObject.stopdoingParkingifcollide=false;
 			if(to_stop_ColliderFlag){
-				AudioControllingScript.audioControlling.ControllingAudio(1);
+				AudioControllingScript.audioControlling.ControllingAudio(ConstantScript.HIT);
 				MainCamera_audioSource.enabled=false;
 				yield return new WaitForSeconds(1);
-				AudioControllingScript.audioControlling.ControllingAudio(3);
+				AudioControllingScript.audioControlling.ControllingAudio(ConstantScript.ENGINEPOWERDOWN);
 				to_stop_ColliderFlag=false;
 				// Brake torque 6000 on all four wheels stops the car after a crash; FixedUpdate
 				// can still overwrite it while stopCarFlag is set.

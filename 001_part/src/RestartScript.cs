@@ -11,7 +11,7 @@ public class RestartScript : MonoBehaviour {
 	/// returns to 1 so the reload is not frozen.
 	/// </summary>
 	public IEnumerator OnMouseDown(){
-		AudioControllingScript.audioControlling.ControllingAudio(2);		
+		AudioControllingScript.audioControlling.ControllingAudio(ConstantScript.CLICKBUTTON);		
 		if(parkingcollider_Script.levelCompleteFlag1)
 		parkingcollider_Script.UnlockAnotherLevel(false,true);
 		Application.LoadLevel(Application.loadedLevel);

@@ -9,7 +9,7 @@ public class ResumeScript : MonoBehaviour {
 	/// </summary>
 	public void OnMouseDown(){
 		if(parkingcollider_Script.barflag)parkingcollider_Script.barGameObject.SetActive(true);
-		AudioControllingScript.audioControlling.ControllingAudio(2);
+		AudioControllingScript.audioControlling.ControllingAudio(ConstantScript.CLICKBUTTON);
 		guiTexture.texture=ResumeButtonTexture[0];
 		Time.timeScale = 1;
 		parkingcollider_Script.disablingTexture(false,true,false);

@@ -11,7 +11,7 @@ public class RetryScript : MonoBehaviour {
 	/// texture.
 	/// </summary>
 	public IEnumerator OnMouseDown(){
-		AudioControllingScript.audioControlling.ControllingAudio(2);
+		AudioControllingScript.audioControlling.ControllingAudio(ConstantScript.CLICKBUTTON);
 		Application.LoadLevel(Application.loadedLevel);
 		LoadingTexture.enabled=true;
 		yield return new WaitForSeconds(3);

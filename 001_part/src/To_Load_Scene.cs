@@ -11,7 +11,7 @@ public class To_Load_Scene : MonoBehaviour {
 	/// </summary>
 	public void OnMouseDown(){
 		guiTexture.texture=texture[0];
-		AudioControllingScript.audioControlling.ControllingAudio(2);
+		AudioControllingScript.audioControlling.ControllingAudio(ConstantScript.CLICKBUTTON);
 	}
 	public IEnumerator OnMouseUp(){
 		guiTexture.texture=texture[1];
