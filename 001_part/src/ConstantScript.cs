@@ -48,8 +48,4 @@ public class ConstantScript : MonoBehaviour
     InterfaceBw_JsAndCs.thisGameObject.Time_U_Str = string.Empty + ConstantStrings.TimeUp;
     InterfaceBw_JsAndCs.thisGameObject.gameOverStr = string.Empty + ConstantStrings.GameOver;
   }
-
-  public virtual void Main()
-  {
-  }
 }

@@ -16,6 +16,4 @@ public class DeleteAllKeys : MonoBehaviour
     if (this.deleteAllKeys)
       PlayerPrefs.DeleteAll();
   }
-
-  public virtual void Main() {}
 }

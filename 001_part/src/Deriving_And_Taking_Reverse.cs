@@ -38,6 +38,4 @@ public class Deriving_And_Taking_Reverse : MonoBehaviour
       this.guiTexture.texture = this.textures[1];
     }
   }
-
-  public virtual void Main() {}
 }

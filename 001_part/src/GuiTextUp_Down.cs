@@ -59,6 +59,4 @@ public class GuiTextUp_Down : MonoBehaviour
       this.guiText.enabled = false;
     }
   }
-
-  public virtual void  Main() {}
 }

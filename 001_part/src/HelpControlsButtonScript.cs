@@ -92,6 +92,4 @@ public class HelpControlsButtonScript : MonoBehaviour
       this.guiTexture.texture = this.touchNormal;
     }
   }
-
-  public virtual void  Main() {}
 }

@@ -48,6 +48,4 @@ public class HelpScreen : MonoBehaviour
     }
     this.Tap_To_Continue.enabled = false;
   }
-
-  public virtual void  Main() {}
 }

@@ -71,6 +71,4 @@ public class LevelOpeningScript : MonoBehaviour
     else
       this.guiTexture.texture = this.lock_levelTexture_Normal;
   }
-
-  public virtual void  Main() {}
 }

@@ -23,6 +23,4 @@ public class MainMenuScript : MonoBehaviour
     yield return new WaitForSeconds(3f);
     this.LoadingTexture.enabled = false;
   }
-
-  public virtual void  Main() {}
 }

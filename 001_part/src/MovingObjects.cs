@@ -97,8 +97,4 @@ public class MovingObjects : MonoBehaviour
       this.indexposition = 0;
     }
   }
-
-  public virtual void  Main()
-  {
-  }
 }

@@ -23,8 +23,4 @@ public class NextLevleButton : MonoBehaviour
   {
     this.guiTexture.texture = this.NextLevelButton_Textures[1];
   }
-
-  public virtual void  Main()
-  {
-  }
 }

@@ -57,6 +57,4 @@ public class RotateAroundAnObject : MonoBehaviour
     yield return new WaitForSeconds(3f);
     this.executeOnce = false;
   }
-
-  public virtual void  Main() {}
 }

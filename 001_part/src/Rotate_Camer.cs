@@ -14,6 +14,4 @@ public class Rotate_Camer : MonoBehaviour
     this.transform.RotateAround(this.target.position, Vector3.up, -this.levelWiseRotateValue * Time.deltaTime);
     this.transform.LookAt(this.target);
   }
-
-  public virtual void  Main() {}
 }
