@@ -3,20 +3,14 @@ using UnityEngine;
 [System.Serializable]
 public class ConstantScript : MonoBehaviour
 {
-  [System.NonSerialized]
   public const int HIT = 1;
-  [System.NonSerialized]
   public const int CLICKBUTTON = 2;
-  [System.NonSerialized]
   public const int ENGINEPOWERDOWN = 3;
-  [System.NonSerialized]
   public const int ENGINESTART = 4;
-  [System.NonSerialized]
   public const int CommingAreaTextSound = 5;
   /// <summary>
   /// This shares the value 3 with ENGINEPOWERDOWN, so the two ids are the same sound index.
   /// </summary>
-  [System.NonSerialized]
   public const int LevelCompleteSound = 3;
   /// <summary>
   /// These strings are built once, when the class is first used, so later changes to
@@ -43,9 +37,9 @@ public class ConstantScript : MonoBehaviour
   /// </summary>
   public virtual void Start()
   {
-    InterfaceBw_JsAndCs.thisGameObject.pauseStr = string.Empty + ConstantStrings.Pause_String;
-    InterfaceBw_JsAndCs.thisGameObject.Level_C_Str = string.Empty + ConstantStrings.LevelCompleted;
-    InterfaceBw_JsAndCs.thisGameObject.Time_U_Str = string.Empty + ConstantStrings.TimeUp;
-    InterfaceBw_JsAndCs.thisGameObject.gameOverStr = string.Empty + ConstantStrings.GameOver;
+    InterfaceBw_JsAndCs.thisGameObject.pauseStr = ConstantStrings.Pause_String;
+    InterfaceBw_JsAndCs.thisGameObject.Level_C_Str = ConstantStrings.LevelCompleted;
+    InterfaceBw_JsAndCs.thisGameObject.Time_U_Str = ConstantStrings.TimeUp;
+    InterfaceBw_JsAndCs.thisGameObject.gameOverStr = ConstantStrings.GameOver;
   }
 }
