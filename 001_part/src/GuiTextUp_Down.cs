@@ -7,25 +7,25 @@ public class GuiTextUp_Down : MonoBehaviour
   public AdjustGUI adjustGui;
 
   /// <summary>
-  /// With flag true, the TextsA entry at indexpos slides from 280 down to condition in steps of 10,
+  /// With fromTextsA true, the TextsA entry at indexpos slides from 280 down to lowestY in steps of 10,
   /// then hides after 1 s. Otherwise str slides down, holds for 1 s, rises to 320, and hides. All
   /// offsets are scaled by AdjustGUI.hmult.
   /// </summary>
   public virtual IEnumerator Down(
     int indexpos,
-    int condition,
+    int lowestY,
     string str,
-    bool flag)
+    bool fromTextsA)
   {
-    if (flag)
+    if (fromTextsA)
     {
       Vector2 pixelOffset1 = this.guiText.pixelOffset;
       pixelOffset1.y = 280 * AdjustGUI.hmult;
       this.guiText.pixelOffset = pixelOffset1;
       this.guiText.text = ConstantScript.TextsA[indexpos];
       this.guiText.enabled = true;
-      // If condition is above 280, the loop never runs and the text shows at 280 only.
-      for (int a = 280; a >= condition; a -= 10)
+      // If lowestY is above 280, the loop never runs and the text shows at 280 only.
+      for (int a = 280; a >= lowestY; a -= 10)
       {
         // Each step waits at least one frame, so the speed depends on frame rate.
         yield return new WaitForSeconds(1E-05f);
@@ -40,7 +40,7 @@ public class GuiTextUp_Down : MonoBehaviour
     {
       this.guiText.text = str;
       this.guiText.enabled = true;
-      for (int b = 280; b >= condition; b -= 10)
+      for (int b = 280; b >= lowestY; b -= 10)
       {
         yield return new WaitForSeconds(1E-05f);
         Vector2 pixelOffset1 = this.guiText.pixelOffset;
@@ -48,7 +48,7 @@ public class GuiTextUp_Down : MonoBehaviour
         this.guiText.pixelOffset = pixelOffset1;
       }
       yield return new WaitForSeconds(1f);
-      for (int b = condition; b <= 320; b += 10)
+      for (int b = lowestY; b <= 320; b += 10)
       {
         yield return new WaitForSeconds(1E-05f);
         Vector2 pixelOffset1 = this.guiText.pixelOffset;

@@ -427,10 +427,10 @@ public class ParkingColliderScript : MonoBehaviour
 	/// <summary>
 	/// Only the first true flag is acted on, in the order level complete, time over, pause.
 	/// </summary>
-	public virtual IEnumerator gameoverORcrashed_And_levelComplete_And_TimeOver(bool fLevelCompeleteFlag, bool TimeOver, bool pause)
+	public virtual IEnumerator gameoverORcrashed_And_levelComplete_And_TimeOver(bool levelComplete, bool TimeOver, bool pause)
 	{
-		var number = 0;
-		if (fLevelCompeleteFlag)
+		var stars = 0;
+		if (levelComplete)
 		{
 			JCBridge.LaunchAdInterstitial();
 			InterfaceBw_JsAndCs.thisGameObject.disableMobeileControlPrefabFlag = true;
@@ -488,7 +488,7 @@ public class ParkingColliderScript : MonoBehaviour
 			// are checked from three stars down.
 			if (usedMinutes < threeStar_min_value || usedMinutes == threeStar_min_value && usedSeconds <= threeStar_sec_value)
 			{
-				number = 3;
+				stars = 3;
 				Rect star1Inset = Star1.pixelInset;
 				// Three stars sit at x 200, 230 and 260 scaled pixels; a single star is centred at
 				// 230.
@@ -506,7 +506,7 @@ public class ParkingColliderScript : MonoBehaviour
 			}
 			else if (usedMinutes < twoStar_min_value || usedMinutes == twoStar_min_value && usedSeconds <= twoStar_sec_value)
 			{
-				number = 2;
+				stars = 2;
 				Rect star1Inset = Star1.pixelInset;
 				star1Inset.x = 200f * AdjustGUI.wmult;
 				star1Inset.y = 200f * AdjustGUI.hmult;
@@ -518,7 +518,7 @@ public class ParkingColliderScript : MonoBehaviour
 			}
 			else if (usedMinutes < oneStar_min_value || usedMinutes == oneStar_min_value && usedSeconds <= oneStar_sec_value)
 			{
-				number = 1;
+				stars = 1;
 				Rect star1Inset = Star1.pixelInset;
 				star1Inset.x = 230f * AdjustGUI.wmult;
 				star1Inset.y = 200f * AdjustGUI.hmult;
@@ -537,9 +537,9 @@ public class ParkingColliderScript : MonoBehaviour
 				// Key "A-<area>-L-<level>" holds the star count: -1 locked, 0 unlocked with no
 				// stars, 1 to 3 stars. A new count is only stored when it is higher.
 				var tempCurrentLevelStarValue = PlayerPrefs.GetInt("A-" + SelectAeraScript.selectedArea + "-L-" + LevelOpeningScript.Level, -1);
-				if (tempCurrentLevelStarValue < number)
+				if (tempCurrentLevelStarValue < stars)
 				{
-					PlayerPrefs.SetInt("A-" + SelectAeraScript.selectedArea + "-L-" + LevelOpeningScript.Level, number);
+					PlayerPrefs.SetInt("A-" + SelectAeraScript.selectedArea + "-L-" + LevelOpeningScript.Level, stars);
 				}
 				// selectedArea is increased inside this expression, so the key written is the next
 				// area's key, and the lines below already refer to the new area.
@@ -557,9 +557,9 @@ public class ParkingColliderScript : MonoBehaviour
 			{
 				print("LevelOpeningScript.Level=" + LevelOpeningScript.Level);
 				var tempCurrentLevelStarValue1 = PlayerPrefs.GetInt("A-" + SelectAeraScript.selectedArea + "-L-" + LevelOpeningScript.Level, -1);
-				if (tempCurrentLevelStarValue1 < number)
+				if (tempCurrentLevelStarValue1 < stars)
 				{
-					PlayerPrefs.SetInt("A-" + SelectAeraScript.selectedArea + "-L-" + LevelOpeningScript.Level, number);
+					PlayerPrefs.SetInt("A-" + SelectAeraScript.selectedArea + "-L-" + LevelOpeningScript.Level, stars);
 				}
 				// This increases LevelOpeningScript.Level, so the static now points at the next
 				// level.
@@ -585,7 +585,7 @@ public class ParkingColliderScript : MonoBehaviour
 			bestTime.text = toShowBestMinute + " : " + toShowBestSeconds + " : " + toShowBestMonoSec;
 			bestTime.enabled = true;
 			StartCoroutine(TextMovement(bestTime, 250, false));
-			if (number == 3)
+			if (stars == 3)
 			{
 				yield return new WaitForSeconds(1f);
 				StartCoroutine(decreaseStar1Width.decreaseWidth());
@@ -594,14 +594,14 @@ public class ParkingColliderScript : MonoBehaviour
 				yield return new WaitForSeconds(1f);
 				StartCoroutine(decreaseStar3Width.decreaseWidth());
 			}
-			else if (number == 2)
+			else if (stars == 2)
 			{
 				yield return new WaitForSeconds(1f);
 				StartCoroutine(decreaseStar1Width.decreaseWidth());
 				yield return new WaitForSeconds(1f);
 				StartCoroutine(decreaseStar2Width.decreaseWidth());
 			}
-			else if (number == 1)
+			else if (stars == 1)
 			{
 				yield return new WaitForSeconds(1f);
 				StartCoroutine(decreaseStar1Width.decreaseWidth());

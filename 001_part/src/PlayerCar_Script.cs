@@ -181,29 +181,29 @@ public class PlayerCar_Script : MonoBehaviour{
 	/// gear keeping it over MinEngineRPM; if none fits the gear stays unchanged.
 	/// </summary>
 	public void ShiftGears() {
-		int tempRPM;
+		int gear;
 		if ( EngineRPM >= MaxEngineRPM ) {
-			tempRPM= CurrentGear;
+			gear= CurrentGear;
 			for (int i=0; i < GearRatio.Length; i ++ ) {
 				if ((FrontLeftWheel.rpm * GearRatio[i]) >= MaxEngineRPM){
 			    	continue;
 			    }
-			    tempRPM= i;
+			    gear= i;
 			    break;
 			}
-			CurrentGear=tempRPM;
+			CurrentGear=gear;
 		}
 		
 		if ( EngineRPM <= MinEngineRPM ) {
-			tempRPM= CurrentGear;
+			gear= CurrentGear;
 			for (int j=GearRatio.Length-1; j >= 0; j -- ) {
 				if ((FrontLeftWheel.rpm * GearRatio[j]) <= MinEngineRPM){
 			    	continue;
 			    }
-			    tempRPM= j;
+			    gear= j;
 			    break;
 			}
-			CurrentGear=tempRPM;
+			CurrentGear=gear;
 		}
 	}
 }
