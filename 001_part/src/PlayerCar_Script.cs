@@ -46,9 +46,8 @@ public class PlayerCar_Script : MonoBehaviour{
 	public void Start(){
 		brakeValue=10000;
 		toStopBrake=0;
-		float centerOfMass1 = centerOfMass;
 		Vector3 massCenter = rigidbody.centerOfMass;
-		massCenter.y = centerOfMass1;
+		massCenter.y = centerOfMass;
 		rigidbody.centerOfMass = massCenter;
 		rigidbody.AddRelativeForce(Vector3.forward * 10.0f);
 		Constant_Init.gameState=0;
