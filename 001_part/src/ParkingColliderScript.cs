@@ -675,34 +675,21 @@ public class ParkingColliderScript : MonoBehaviour
 		// The time used is compared with the stored record as a whole, minutes first, and the
 		// faster of the two is always written back, all three fields from the same run. With no
 		// record saved, the level's starting time is the default record.
-		var newRecord = usedMinutes < playerprefMin || usedMinutes == playerprefMin && (usedSeconds < playerprefSec || usedSeconds == playerprefSec && usedMonoSeconds <= playerprefMonosec);
-		if (newRecord)
+		if (usedMinutes < playerprefMin || usedMinutes == playerprefMin && (usedSeconds < playerprefSec || usedSeconds == playerprefSec && usedMonoSeconds <= playerprefMonosec))
 		{
 			toShowBestMinute = usedMinutes;
 			PlayerPrefs.SetInt(levelWise_minuteKeys, usedMinutes);
-		}
-		else
-		{
-			toShowBestMinute = playerprefMin;
-			PlayerPrefs.SetInt(levelWise_minuteKeys, playerprefMin);
-		}
-		if (newRecord)
-		{
 			toShowBestSeconds = usedSeconds;
 			PlayerPrefs.SetInt(levelWise_secondsKeys, usedSeconds);
-		}
-		else
-		{
-			toShowBestSeconds = playerprefSec;
-			PlayerPrefs.SetInt(levelWise_secondsKeys, playerprefSec);
-		}
-		if (newRecord)
-		{
 			toShowBestMonoSec = usedMonoSeconds;
 			PlayerPrefs.SetInt(levelWise_monoSeconds, usedMonoSeconds);
 		}
 		else
 		{
+			toShowBestMinute = playerprefMin;
+			PlayerPrefs.SetInt(levelWise_minuteKeys, playerprefMin);
+			toShowBestSeconds = playerprefSec;
+			PlayerPrefs.SetInt(levelWise_secondsKeys, playerprefSec);
 			toShowBestMonoSec = playerprefMonosec;
 			PlayerPrefs.SetInt(levelWise_monoSeconds, playerprefMonosec);
 		}
